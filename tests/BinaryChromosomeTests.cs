@@ -1,0 +1,40 @@
+using System.Collections;
+using Xunit;
+
+namespace GeneticOperators.Tests
+{
+    public class BinaryChromosomeTests
+    {
+        private BinaryChromosome _chromosome = new BinaryChromosome(5, 10, 0);
+
+        [Fact]
+        public void CreateChromosomeFromIntPadsOrKeepsLeftmostBits()
+        {
+            Assert.Equal("00110", _chromosome.CreateChromosome(6));
+            Assert.Equal("11001", _chromosome.CreateChromosome(100));
+            Assert.Equal("00000", _chromosome.CreateChromosome(0));
+        }
+
+        [Fact]
+        public void DecodeChromosomeReadsLeftmostAsMostSignificant()
+        {
+            Assert.Equal(5, _chromosome.DecodeChromosome("101"));
+            Assert.Equal(5, _chromosome.DecodeChromosome("x01"));
+            Assert.Equal(0, _chromosome.DecodeChromosome(""));
+        }
+
+        [Fact]
+        public void BinaryValueToDoubleMapsOntoRangeAndRounds()
+        {
+            Assert.Equal(10, _chromosome.BinaryValueToDouble(0, 10, 4, 15, 2));
+            Assert.Equal(0, _chromosome.BinaryValueToDouble(0, 10, 4, 0, 2));
+            Assert.Equal(0.67, _chromosome.BinaryValueToDouble(0, 10, 4, 1, 2));
+        }
+
+        [Fact]
+        public void PrintBitArrayPrintsHighestIndexFirst()
+        {
+            Assert.Equal("001", _chromosome.PrintBitArray(new BitArray(new[] { true, false, false })));
+        }
+    }
+}
