@@ -34,12 +34,12 @@ namespace GeneticOperators
         {
             double y = 0;
 
-            y = x / (double)(_min + _max);
-            y = Math.Round((y * (Math.Pow(2, 32) - 1)));
+            y = (x - _min) / (double)(_max - _min);
+            y = Math.Round((y * (Math.Pow(2, _precision) - 1)));
 
-            // The bytes are the IEEE 754 form of the double, not an integer, and shrinking Length
-            // keeps only the lowest _precision bits.
-            byte[] a = System.BitConverter.GetBytes(y);
+            // The bytes hold the whole number y, lowest bit first, so shrinking Length keeps its
+            // _precision bits.
+            byte[] a = System.BitConverter.GetBytes((long)y);
             BitArray ab1 = new BitArray(a);
             ab1.Length = _precision;
             return PrintBitArray(ab1);

@@ -32,6 +32,18 @@ namespace GeneticOperators.Tests
         }
 
         [Fact]
+        public void CreateChromosomeFromFloatEncodesValueOnRange()
+        {
+            BinaryChromosome chromosome = new BinaryChromosome(6, 20, 4);
+            double halfStep = (20 - 4) / 63.0 / 2;
+
+            Assert.Equal("111111", chromosome.CreateChromosome(20f));
+            Assert.Equal("000000", chromosome.CreateChromosome(4f));
+            int binary = chromosome.DecodeChromosome(chromosome.CreateChromosome(9.3f));
+            Assert.InRange(chromosome.BinaryValueToDouble(4, 20, 6, binary, 6), 9.3 - halfStep, 9.3 + halfStep);
+        }
+
+        [Fact]
         public void PrintBitArrayPrintsHighestIndexFirst()
         {
             Assert.Equal("001", _chromosome.PrintBitArray(new BitArray(new[] { true, false, false })));
