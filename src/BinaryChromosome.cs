@@ -124,8 +124,8 @@ namespace GeneticOperators
 
             for (int i = 0; i < ParentAChromsome.Length; i++)
             {
-                ChromosomeABooleanArray[i] = GetBooleanValue(ParentAChromsome[i]);
-                ChromosomeBBooleanArray[i] = GetBooleanValue(ParentBChromsome[i]);
+                ChromosomeABooleanArray[ParentAChromsome.Length - 1 - i] = GetBooleanValue(ParentAChromsome[i]);
+                ChromosomeBBooleanArray[ParentAChromsome.Length - 1 - i] = GetBooleanValue(ParentBChromsome[i]);
             }
 
             BitArray ParentA = new BitArray(ChromosomeABooleanArray);

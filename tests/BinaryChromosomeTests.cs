@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using Xunit;
 
@@ -41,6 +42,22 @@ namespace GeneticOperators.Tests
             Assert.Equal("000000", chromosome.CreateChromosome(4f));
             int binary = chromosome.DecodeChromosome(chromosome.CreateChromosome(9.3f));
             Assert.InRange(chromosome.BinaryValueToDouble(4, 20, 6, binary, 6), 9.3 - halfStep, 9.3 + halfStep);
+        }
+
+        [Fact]
+        public void UniformCrossOverKeepsSharedBitsAndMixesTheOthers()
+        {
+            Assert.Equal("11110000", _chromosome.UniformCrossOver("11110000", "11110000"));
+            int[] ones = new int[4];
+            for (int i = 0; i < 200; i++)
+            {
+                string child = _chromosome.UniformCrossOver("11001100", "11000011");
+                Assert.StartsWith("1100", child);
+                for (int j = 0; j < 4; j++)
+                    ones[j] += child[4 + j] - '0';
+            }
+            Assert.All(ones, n => Assert.InRange(n, 1, 199));
+            Assert.Throws<IndexOutOfRangeException>(() => _chromosome.UniformCrossOver("1100", "110"));
         }
 
         [Fact]
