@@ -139,14 +139,14 @@ namespace GeneticOperators
             }
 
             // Where the parents differ, the random mask decides the child bit.
-            BitArray XNORMask = new BitArray(ParentA);
-            XNORMask.Xor(ParentB);
-            XNORMask.And(Mask);
+            BitArray XORMask = new BitArray(ParentA);
+            XORMask.Xor(ParentB);
+            XORMask.And(Mask);
 
             // Where the parents agree, A AND B keeps their shared value.
             BitArray ChildWithORMask = new BitArray(ParentA.And(ParentB));
 
-            Child = ChildWithORMask.Or(XNORMask);
+            Child = ChildWithORMask.Or(XORMask);
 
             return PrintBitArray(Child);
         }
