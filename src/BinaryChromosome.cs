@@ -35,14 +35,14 @@ namespace GeneticOperators
             double y = 0;
 
             y = (x - _min) / (double)(_max - _min);
-            y = Math.Round((y * (Math.Pow(2, _precision) - 1)));
+            y = Math.Round(y * (Math.Pow(2, _precision) - 1));
 
             // The bytes hold the whole number y, lowest bit first, so shrinking Length keeps its
             // _precision bits.
-            byte[] a = System.BitConverter.GetBytes((long)y);
-            BitArray ab1 = new BitArray(a);
-            ab1.Length = _precision;
-            return PrintBitArray(ab1);
+            byte[] bytes = BitConverter.GetBytes((long)y);
+            BitArray bits = new BitArray(bytes);
+            bits.Length = _precision;
+            return PrintBitArray(bits);
         }
 
         public int DecodeChromosome(string Chromosome)
